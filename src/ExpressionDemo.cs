@@ -405,6 +405,7 @@ namespace ZalnoRen
             this.cmdClose.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.cmdClose.Location = new System.Drawing.Point(664, 576);
             this.cmdClose.Visible = true;
+            this.cmdClose.Click += new System.EventHandler(this.cmdClose_Click);
             // 
             // tabControl
             // 
@@ -1661,9 +1662,10 @@ namespace ZalnoRen
 
         private void lstFunctionsCalc_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            // SelectedItem is null when the list is cleared by a group change, and the property
-            // reads would then throw.
+            // SelectedItem is null when the list is cleared by a group change; the labels are then
+            // left alone.
             ExpressionFunction functionSelected = (ExpressionFunction)lstFunctionsCalc.SelectedItem;
+            if (functionSelected == null) { return; }
             lblFunctionDescCalc.Text = functionSelected.Description;
             lblFunctionArgumentsCalc.Text = functionSelected.Name + " " + functionSelected.Arguments;
         }
@@ -1890,6 +1892,7 @@ namespace ZalnoRen
         private void lstFunctionsRealTime_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             ExpressionFunction functionSelected = (ExpressionFunction)lstFunctionsRealTime.SelectedItem;
+            if (functionSelected == null) { return; }
             lblFunctionDescRealTime.Text = functionSelected.Description;
             lblFunctionArgumentsRealTime.Text = functionSelected.Name + " " + functionSelected.Arguments;
         }
