@@ -33,6 +33,24 @@ namespace CyveDex.Channels
             }
         }
 
+        /// <summary>
+        /// Moves a listener from one channel to another, either of which may be null, and hands it
+        /// the new channel's value at once. Returns the new channel.
+        /// </summary>
+        internal static Channel Follow(Channel from, Channel to, EventHandler listener)
+        {
+            if (from != null)
+            {
+                from.ValueChanged -= listener;
+            }
+            if (to != null)
+            {
+                to.ValueChanged += listener;
+                listener(to, EventArgs.Empty);
+            }
+            return to;
+        }
+
         /// <summary>Makes the channel live; Server.Connect calls it for every child.</summary>
         public virtual void Connect()
         {

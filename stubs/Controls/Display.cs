@@ -33,16 +33,7 @@ namespace CyveDex.Controls
             get { return sourceChannel; }
             set
             {
-                if (sourceChannel != null)
-                {
-                    sourceChannel.ValueChanged -= SourceChannel_ValueChanged;
-                }
-                sourceChannel = value;
-                if (sourceChannel != null)
-                {
-                    sourceChannel.ValueChanged += SourceChannel_ValueChanged;
-                    Value = sourceChannel.Value;
-                }
+                sourceChannel = Channel.Follow(sourceChannel, value, SourceChannel_ValueChanged);
             }
         }
 
@@ -59,7 +50,7 @@ namespace CyveDex.Controls
 
         private void SourceChannel_ValueChanged(object sender, EventArgs e)
         {
-            Value = sourceChannel.Value;
+            Value = ((Channel)sender).Value;
         }
 
         protected override void OnPaint(PaintEventArgs e)

@@ -71,16 +71,7 @@ namespace CyveDex.Controls
             get { return sourceChannel; }
             set
             {
-                if (sourceChannel != null)
-                {
-                    sourceChannel.ValueChanged -= SourceChannel_ValueChanged;
-                }
-                sourceChannel = value;
-                if (sourceChannel != null)
-                {
-                    sourceChannel.ValueChanged += SourceChannel_ValueChanged;
-                    SourceChannel_ValueChanged(sourceChannel, EventArgs.Empty);
-                }
+                sourceChannel = Channel.Follow(sourceChannel, value, SourceChannel_ValueChanged);
             }
         }
 
@@ -103,9 +94,10 @@ namespace CyveDex.Controls
 
         private void SourceChannel_ValueChanged(object sender, EventArgs e)
         {
-            if (Style == SliderNeedleStyles.Channel && sourceChannel.Value != null)
+            CyveDex.Values.Value source = ((Channel)sender).Value;
+            if (Style == SliderNeedleStyles.Channel && source != null)
             {
-                Value = sourceChannel.Value;
+                Value = source;
             }
         }
     }
