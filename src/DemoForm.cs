@@ -26,6 +26,8 @@ namespace CyveDex.Demonstrations
 			tabControl = new System.Windows.Forms.TabControl();
 			tabControl.Name = "tabControl";
 			tabControl.Location = new System.Drawing.Point(8, 8);
+			// The demonstrations are laid out in pixels (Demo_Resize holds the height at the minimum
+			// size), so they are not scaled to the font's size.
 			this.AutoScaleMode = AutoScaleMode.None;
 		}
 
