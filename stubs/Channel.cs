@@ -2,6 +2,7 @@
 // the base of every channel, which expressions, displays, needles and trend traces listen to.
 using System;
 using System.ComponentModel;
+using System.Diagnostics;
 
 namespace CyveDex.Channels
 {
@@ -49,6 +50,12 @@ namespace CyveDex.Channels
                 listener(to, EventArgs.Empty);
             }
             return to;
+        }
+
+        /// <summary>The clock that times channel values, in seconds.</summary>
+        internal static double Now()
+        {
+            return Stopwatch.GetTimestamp() / (double)Stopwatch.Frequency;
         }
 
         /// <summary>Makes the channel live; Server.Connect calls it for every child.</summary>

@@ -2,7 +2,6 @@
 // the expression grammar of the calculator's buttons and the real-time presets.
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Globalization;
 using System.Linq;
 using CyveDex.Channels;
@@ -195,7 +194,7 @@ namespace CyveDex.Logic.Expressions
                     double filtered = double.NaN, last = 0;
                     return () =>
                     {
-                        double x = a[0]().ToDouble(), now = Now();
+                        double x = a[0]().ToDouble(), now = Channel.Now();
                         filtered = double.IsNaN(filtered) ? x : filtered + (x - filtered) * (1 - Math.Exp(-(now - last) / a[1]().ToDouble()));
                         last = now;
                         return Number(filtered);
@@ -210,7 +209,7 @@ namespace CyveDex.Logic.Expressions
             Queue<KeyValuePair<double, double>> history = new Queue<KeyValuePair<double, double>>();
             return () =>
             {
-                double now = Now(), seconds = a[1]().ToDouble();
+                double now = Channel.Now(), seconds = a[1]().ToDouble();
                 history.Enqueue(new KeyValuePair<double, double>(now, a[0]().ToDouble()));
                 while (history.Peek().Key < now - seconds && history.Count > 1)
                 {
@@ -218,11 +217,6 @@ namespace CyveDex.Logic.Expressions
                 }
                 return result(history);
             };
-        }
-
-        private static double Now()
-        {
-            return Stopwatch.GetTimestamp() / (double)Stopwatch.Frequency;
         }
 
         private static void Count(string name, Func<Values.Value>[] a, int count)

@@ -1,7 +1,6 @@
 // Replacement for the outside CyveDex library, written from its callers in src/ExpressionDemo.cs:
 // a simulated input that moves along a sine wave once connected.
 using System;
-using System.Diagnostics;
 using System.Windows.Forms;
 using CyveDex.Channels;
 
@@ -41,7 +40,7 @@ namespace CyveDex.Servers.Simulate
 
         private void Update()
         {
-            double seconds = Stopwatch.GetTimestamp() / (double)Stopwatch.Frequency;
+            double seconds = Now();
             double angle = 2 * Math.PI * (seconds / Period + Phase);
             Value = new CyveDex.Values.Double(Maximum / 2 * (1 + Math.Sin(angle)));
         }
