@@ -1796,9 +1796,7 @@ namespace ZalnoRen
             Expression expression = (Expression)realTimeConfig.Children.GetObject("RealTimeExpression");
             expression.Text = textExpressionRealTime.Text;
             expression.Connect();
-            // This disables cmdUpdateExpression, while the text box re-enables
-            // cmdUpdateRealTimeExpression; both buttons share this handler.
-            cmdUpdateExpression.Enabled = false;
+            cmdUpdateRealTimeExpression.Enabled = false;
         }
 
         // checkManual_checkedChanged configures, manually or otherwise, the inputs to the expression.

@@ -185,6 +185,9 @@ namespace ExpressionDemo.Tests
             Find<TextBox>("textExpressionRealTime").Text = "Input1 × 2";
             Button("cmdUpdateRealTimeExpression").PerformClick();
             Assert.Equal(20, Output);
+            Assert.False(Button("cmdUpdateRealTimeExpression").Enabled);
+            Find<TextBox>("textExpressionRealTime").Text = "Input1 × 3";
+            Assert.True(Button("cmdUpdateRealTimeExpression").Enabled);
             Button("cmdResetExpression").PerformClick();
             Assert.Equal("Max(Input1,Input2)", Find<TextBox>("textExpressionRealTime").Text);
             Assert.Equal(30, Output);
