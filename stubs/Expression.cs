@@ -47,7 +47,7 @@ namespace CyveDex.Logic.Expressions
             inputs.Clear();
             evaluate = null;
             List<Channel> found = new List<Channel>();
-            System.Func<Values.Value> parsed = new ExpressionParser(text, delegate(string name)
+            evaluate = new ExpressionParser(text, delegate(string name)
             {
                 Channel channel = Collection == null ? null : Collection.GetObject(name) as Channel;
                 if (channel == null || channel == this)
@@ -60,7 +60,6 @@ namespace CyveDex.Logic.Expressions
                 }
                 return channel;
             }).Parse();
-            evaluate = parsed;
             inputs.AddRange(found);
             foreach (Channel input in inputs)
             {

@@ -77,8 +77,7 @@ namespace CyveDex.Logic.Expressions
             while ((op = Array.Find(levels[level], o => IsNext(o))) != null)
             {
                 position++;
-                Func<Values.Value> a = left, b = ParseBinary(level + 1);
-                left = Combine(op, a, b);
+                left = Combine(op, left, ParseBinary(level + 1));
             }
             return left;
         }
