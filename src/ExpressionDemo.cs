@@ -1749,7 +1749,19 @@ namespace ZalnoRen
             switch (e.PropertyName)
             {
                 case "Text":
-                    this.calcExpression.Connect();
+                    // A text that cannot be read swaps the result for the invalid-expression
+                    // display, as Update does.
+                    try
+                    {
+                        this.calcExpression.Connect();
+                        displayInvalidExpression.Visible = false;
+                        displayResult.Visible = true;
+                    }
+                    catch (Exception)
+                    {
+                        displayInvalidExpression.Visible = true;
+                        displayResult.Visible = false;
+                    }
                     // Setting the text box raises TextChanged, which re-enables the Update button
                     // even though the expression is already connected.
                     this.textExpressionCalc.Text = this.calcExpression.Text;
@@ -1794,9 +1806,20 @@ namespace ZalnoRen
         private void cmdUpdateExpression_Click(object sender, System.EventArgs e)
         {
             Expression expression = (Expression)realTimeConfig.Children.GetObject("RealTimeExpression");
-            expression.Text = textExpressionRealTime.Text;
-            expression.Connect();
-            cmdUpdateRealTimeExpression.Enabled = false;
+            string previousText = expression.Text;
+            try
+            {
+                expression.Text = textExpressionRealTime.Text;
+                expression.Connect();
+                cmdUpdateRealTimeExpression.Enabled = false;
+            }
+            catch (Exception)
+            {
+                // A text that cannot be read is not taken: the previous expression keeps running
+                // and Update stays enabled.
+                expression.Text = previousText;
+                expression.Connect();
+            }
         }
 
         // checkManual_checkedChanged configures, manually or otherwise, the inputs to the expression.

@@ -147,6 +147,9 @@ namespace ExpressionDemo.Tests
             System.ComponentModel.TypeDescriptor.GetProperties(grid.SelectedObject)["Text"].SetValue(grid.SelectedObject, "3 × 3");
             Assert.Equal("3 × 3", Expression.Text);
             Assert.Equal("9", Result);
+            System.ComponentModel.TypeDescriptor.GetProperties(grid.SelectedObject)["Text"].SetValue(grid.SelectedObject, "3 ×");
+            Assert.Equal("3 ×", Expression.Text);
+            Assert.True(Find<Display>("displayInvalidExpression").Visible);
         }
 
         [Fact]
@@ -186,8 +189,13 @@ namespace ExpressionDemo.Tests
             Button("cmdUpdateRealTimeExpression").PerformClick();
             Assert.Equal(20, Output);
             Assert.False(Button("cmdUpdateRealTimeExpression").Enabled);
-            Find<TextBox>("textExpressionRealTime").Text = "Input1 × 3";
+            Find<TextBox>("textExpressionRealTime").Text = "Input1 ×";
             Assert.True(Button("cmdUpdateRealTimeExpression").Enabled);
+            // A text that cannot be read leaves Update enabled and the previous expression running.
+            Button("cmdUpdateRealTimeExpression").PerformClick();
+            Assert.True(Button("cmdUpdateRealTimeExpression").Enabled);
+            Needles[1].Value = new CyveDex.Values.Double(12);
+            Assert.Equal(24, Output);
             Button("cmdResetExpression").PerformClick();
             Assert.Equal("Max(Input1,Input2)", Find<TextBox>("textExpressionRealTime").Text);
             Assert.Equal(30, Output);
