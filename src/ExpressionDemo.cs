@@ -1590,7 +1590,7 @@ namespace ZalnoRen
             {
                 if (button != null && button.Text.StartsWith("Properties"))
                 {
-					if (label == "Information <<" && button.Text == "Properties <<" && button == cmdShowProperties)
+					if (button.Text == "Properties <<" && button == cmdShowProperties)
 					{
 						cmdShowCalculatorInfo.Text = "Information >>";
 					}
@@ -1771,7 +1771,7 @@ namespace ZalnoRen
         #endregion
 
         #region Private RealTime Expression Methods and Associated Handlers
-        // buildRealTimeListExpressions builds the list of real time expressions.
+        // BuildRealTimeListExpressions builds the list of real time expressions.
         
         private void BuildRealTimeListExpressions()
         {
