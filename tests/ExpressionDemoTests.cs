@@ -13,11 +13,11 @@ namespace ExpressionDemo.Tests
     /// <summary>
     /// Drives the demonstration's own controls, found by their designer names, as a user would.
     /// </summary>
-    public class JobTests : IDisposable
+    public class ExpressionDemoTests : IDisposable
     {
         private readonly ZalnoRen.ExpressionDemo form = new ZalnoRen.ExpressionDemo();
 
-        public JobTests()
+        public ExpressionDemoTests()
         {
             form.Show();
             Application.DoEvents();
