@@ -114,14 +114,15 @@ namespace CyveDex.Demonstrations
 		}
 
 		// configurePropertyGrid sets the grid up to follow its object's changes, such as a new text
-		// typed outside the grid.
+		// typed outside the grid. The refresh waits until the change has returned, as one made in the
+		// grid itself is still being committed when it is raised.
 
 		protected void configurePropertyGrid(PropertyGrid grid)
 		{
 			INotifyPropertyChanged item = grid.SelectedObject as INotifyPropertyChanged;
 			if (item != null)
 			{
-				item.PropertyChanged += delegate { grid.Refresh(); };
+				item.PropertyChanged += delegate { BeginInvoke(new MethodInvoker(grid.Refresh)); };
 			}
 		}
 	}
